@@ -3,10 +3,9 @@ using main;
 using java.lang;
 using java.util;
 using data;
-using bririlin.unity.ui;
-using bririlin.unity.graph;
-using bririlin.unity.surface;
-using bririlin.sound;
+using kairo.unity.ui;
+using kairo.unity.graph;
+using kairo.unity.surface;
 
 
 namespace form

@@ -2,6 +2,51 @@ namespace form
 {
 	public partial class SubForm : MyFormBase
 	{
+		// Form types; some are also read as plain numbers (see each group).
+		public const int TYPE_DEVELOPED_MACHINE = 1;
+		public const int TYPE_DEVELOPED_PARTS = 2;
+		public const int TYPE_TUNEUPD_PARTS = 3;
+		public const int TYPE_TUNEUPD_MACHINE = 4;
+		public const int TYPE_LEVELUP_MACHINE_PARTS = 5;
+		public const int TYPE_ANALYSIS = 6;
+		public const int TYPE_PAINT = 7;
+		// widths of a window's title tab
+		public const int TYPE_TAKEWINDOW = 100;
+		public const int TYPE_OFFERLIST = 80;
+		// height of the event picture above the strip
+		public const int TYPE_TAKEPARTS = 70;
+		// sprites of resCom_
+		public const int TYPE_SALE_CAR = 41;
+		public const int TYPE_GARAGE = 42;
+		public const int TYPE_MACINE_MENU = 43;
+		// frames of the analysis window, in this order; TYPE_REPORT and TYPE_TALENT_MENU are sprites too
+		public const int TYPE_DEVPARTS_GROUP = 20;
+		public const int TYPE_MEMBER = 30;
+		public const int TYPE_TALENT_MENU = 50;
+		public const int TYPE_SPONSOR_INTRODUCTION = 52;
+		public const int TYPE_REPORT = 60;
+
+		public SubForm(main.AppData apdat, int type) : base(apdat)
+		{
+			type_ = type;
+		}
+
+		private void _draw(kairo.unity.ui.Graphics g)
+		{
+			_draw2(g);
+		}
+
+		// The types between race entry and the result windows are not in this project.
+		private void _draw3(kairo.unity.ui.Graphics g)
+		{
+			_draw5(g);
+		}
+
+		// The end of the chain: no other type is drawn.
+		private void _draw6(kairo.unity.ui.Graphics g)
+		{
+		}
+
 		public override void Draw(kairo.unity.ui.Graphics g)
 		{
 			base.Draw(g);
