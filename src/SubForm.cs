@@ -11,7 +11,7 @@ namespace form
 		public const int TYPE_ANALYSIS = 6;
 		public const int TYPE_PAINT = 7;
 		// widths of a window's title tab
-		public const int TYPE_TAKEWINDOW = 100;
+		public const int TYPE_TAKEWINDOW = 130;
 		public const int TYPE_OFFERLIST = 80;
 		// height of the event picture above the strip
 		public const int TYPE_TAKEPARTS = 70;

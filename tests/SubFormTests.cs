@@ -109,6 +109,14 @@ public class SubFormTests
 		Assert.Equal(0, Lines(new int[] { 1 }, 153, 153, 153) + Lines(new int[0], 153, 153, 153) + Lines(new int[0], 200, 200, 200));
 	}
 
+	// A gain is drawn in blue, a loss in red.
+	static void AssertGainAndLoss(AppData a, bool shown)
+	{
+		SKBitmap b = Draw(a);
+		Assert.Equal(shown, Count(b, 0, 0, 255) > 0);
+		Assert.Equal(shown, Count(b, 255, 0, 0) > 0);
+	}
+
 	[Fact]
 	public void DevelopmentResultShowsGainAndLossOncePassed()
 	{
@@ -116,11 +124,9 @@ public class SubFormTests
 		SubForm f = Open(a, SubForm.TYPE_DEVELOPED_MACHINE);
 		f.list1_ = new int[] { 126, 78, 70 };
 		f.list3_ = new int[] { 0, 1 };
-		SKBitmap before = Draw(a);
-		Assert.Equal(0, Count(before, 0, 0, 255) + Count(before, 255, 0, 0));
+		AssertGainAndLoss(a, false);
 		f.select_ = 3;
-		SKBitmap after = Draw(a);
-		Assert.True(Count(after, 0, 0, 255) > 0 && Count(after, 255, 0, 0) > 0);
+		AssertGainAndLoss(a, true);
 	}
 
 	[Fact]
@@ -129,11 +135,9 @@ public class SubFormTests
 		AppData a = Data();
 		SubForm f = Open(a, SubForm.TYPE_TUNEUPD_PARTS);
 		f.qlist1_ = new int[][] { new int[] { 0, 50, 54 }, new int[] { 2, 40, 38 } };
-		SKBitmap start = Draw(a);
-		Assert.Equal(0, Count(start, 0, 0, 255) + Count(start, 255, 0, 0));
+		AssertGainAndLoss(a, false);
 		f.frame_ = 24;
-		SKBitmap shown = Draw(a);
-		Assert.True(Count(shown, 0, 0, 255) > 0 && Count(shown, 255, 0, 0) > 0);
+		AssertGainAndLoss(a, true);
 	}
 
 	[Fact]
