@@ -38,14 +38,14 @@ namespace form
 				if (type_ == TYPE_DEVELOPED_MACHINE)
 					h += 20;
 					
-				int[] v = DrawWindow(g, 203, h, title, 8, 8, 8, TYPE_TAKEWINDOW, WNDFLAG_BOX);
+				int[] v = DrawWindow(g, 203, h, title, 8, 8, 8, TITLE_WIDTH_WIDE, WNDFLAG_BOX);
 
 				// イベント絵
 				int eventIndex = eventIds_[page_];
 				resEvents_[eventIndex].seb[0].DrawFrame(g, (float) (v[WNDRET_BOX_LEFT] + 4), (float) (v[WNDRET_BOX_TOP] + 4), resEvents_[eventIndex].img, 0, -1);
 
 				// ストリップ
-				int y = v[WNDRET_BOX_TOP] + 4 + TYPE_TAKEPARTS;
+				int y = v[WNDRET_BOX_TOP] + 4 + EVENT_PICTURE_HEIGHT;
 				int bodyFrame = 0;
 				if (select_ >= list1_.Length && list3_[0] > list3_[1]) {
 					bodyFrame = frame_;
@@ -117,7 +117,7 @@ namespace form
 							int vx = 140;
 							apdat_.DrawNumImage(g, 23, (long) list1_[i1], vx, y + 1, 0, 4);
 							if (carData.highRecord_[i1] > 0 && carData.highRecord_[i1] < list1_[i1]) {
-								apdat_.resCom_.DrawSeb(g, 201f, (float)(y + 2), TYPE_REPORT);
+								apdat_.resCom_.DrawSeb(g, 201f, y + 2, SEB_RECORD);
 							}
 							if (i1 < select_) {
 								int diff = list1_[i1] - carData.GetStatus(car.drive_, t);
@@ -162,7 +162,7 @@ namespace form
 							g.SetColor(Graphics.GetColorOfRGB(30, 30, 30));
 							g.DrawString(JString.ValueOf(list1_[i2]) + "%", (float) vx, (float) y, 4);
 							if (partsData.highRecord_ > 0 && partsData.highRecord_ < list1_[i2]) {
-								apdat_.resCom_.DrawSeb(g, 201f, (float)(y + 2), TYPE_REPORT);
+								apdat_.resCom_.DrawSeb(g, 201f, y + 2, SEB_RECORD);
 							}
 							if (i2 < select_) {
 								int diff = list1_[i2] - 100;
@@ -230,7 +230,7 @@ namespace form
 					q = qlist1_;
 				}
 				
-				int[] v = DrawWindow(g, 203, 186, title, 8, 24, 21, TYPE_TAKEWINDOW, WNDFLAG_BOX);
+				int[] v = DrawWindow(g, 203, 186, title, 8, 24, 21, TITLE_WIDTH_WIDE, WNDFLAG_BOX);
 				int y = GetBoxHeaderY(v[WNDRET_BOX_TOP]);
 				
 				// タイトル名
@@ -246,7 +246,7 @@ namespace form
 				resEvents_[eventIndex].seb[0].DrawFrame(g, (float) (v[WNDRET_BOX_LEFT] + 4), (float) (v[WNDRET_BOX_TOP] + 4), resEvents_[eventIndex].img, 0, -1);
 				
 				// ストリップ
-				int dy = v[WNDRET_BOX_TOP] + 4 + TYPE_TAKEPARTS;
+				int dy = v[WNDRET_BOX_TOP] + 4 + EVENT_PICTURE_HEIGHT;
 				int bodyFrame = 0;
 				resEvents_[eventIndex].DrawSeb(g, 120f, (float)(dy - 39), 1);
 				if (carData != null) {
@@ -258,11 +258,11 @@ namespace form
 				int memberX = 133;
 				int memberY = dy - 10;
 				int anime = 14;
-				if (frame_ < TYPE_REPORT) {
+				if (frame_ < FRAME_CHEER) {
 					bodyFrame = 6 + frame_ / AppData.BODY_PARAMS[14][1] % 2;
-				} else if (frame_ > TYPE_REPORT) {
+				} else if (frame_ > FRAME_CHEER) {
 					anime = 10;
-					bodyFrame = apdat_.GetBodyFrame(10, frame_ - TYPE_REPORT);
+					bodyFrame = apdat_.GetBodyFrame(10, frame_ - FRAME_CHEER);
 				} else {
 					anime = 10;
 					bodyFrame = 0;
@@ -271,7 +271,7 @@ namespace form
 				if (type_ == TYPE_LEVELUP_MACHINE_PARTS) {
 					if (frame_ >= 40) {
 						bodyFrame = frame_ - 40;
-						apdat_.resCom_.DrawSeb(g, 120, (float)(dy - 30 - Graph.Easing(0, 25, 10, bodyFrame, 90)), TYPE_SALE_CAR);
+						apdat_.resCom_.DrawSeb(g, 120, dy - 30 - Graph.Easing(0, 25, 10, bodyFrame, 90), SEB_LEVELUP);
 					}
 				}
 				if (frame_ >= 24) {
@@ -399,7 +399,7 @@ namespace form
 				}
 				Car car = apdat_.garage_[arg1_];
 				
-				int[] v = DrawWindow(g, 203, 186, "車の分解", 8, 24, 8, TYPE_TAKEWINDOW, WNDFLAG_BOX);
+				int[] v = DrawWindow(g, 203, 186, "車の分解", 8, 24, 8, TITLE_WIDTH_WIDE, WNDFLAG_BOX);
 				int y = GetBoxHeaderY(v[WNDRET_BOX_TOP]);
 				
 				// タイトル名
@@ -411,19 +411,19 @@ namespace form
 				resEvents_[eventIndex].seb[0].DrawFrame(g, (float) (v[WNDRET_BOX_LEFT] + 4), (float) (v[WNDRET_BOX_TOP] + 4), resEvents_[eventIndex].img, 0, -1);
 				
 				// ストリップ
-				int dy = v[WNDRET_BOX_TOP] + 4 + TYPE_TAKEPARTS;
+				int dy = v[WNDRET_BOX_TOP] + 4 + EVENT_PICTURE_HEIGHT;
 				int bodyFrame = 0;
 				resEvents_[eventIndex].DrawSeb(g, 120f, (float)(dy - 39), 1);
-				if (frame_ < TYPE_DEVPARTS_GROUP) {
+				if (frame_ < FRAME_CAR_BREAKUP) {
 					apdat_.DrawCar(g, 120, dy - 39 + 24, car.GetData(), 4, car.color_, -1, bodyFrame);
 				} else {
-					bodyFrame = (frame_ - TYPE_DEVPARTS_GROUP) / 2;
-					if (bodyFrame < apdat_.resCom_.seb[TYPE_GARAGE].GetMaxFrame()) {
-						apdat_.resCom_.DrawSeb(g, 120f, (float)(dy - 39 + 24 - 12), TYPE_GARAGE, bodyFrame);
+					bodyFrame = (frame_ - FRAME_CAR_BREAKUP) / 2;
+					if (bodyFrame < apdat_.resCom_.seb[SEB_CAR_BREAKUP].GetMaxFrame()) {
+						apdat_.resCom_.DrawSeb(g, 120f, dy - 39 + 24 - 12, SEB_CAR_BREAKUP, bodyFrame);
 					}
 				}
-				if (frame_ >= TYPE_MEMBER) {
-					bodyFrame = frame_ - TYPE_MEMBER;
+				if (frame_ >= FRAME_POINTS) {
+					bodyFrame = frame_ - FRAME_POINTS;
 					int cy2 = dy - 30;
 					if (bodyFrame < 7) {
 						cy2 += Graph.Easing(0, -25, 10, 3 + bodyFrame, 80);
@@ -431,8 +431,8 @@ namespace form
 						cy2 += Graph.Easing(-25, 0, 10, bodyFrame - 7, -80);
 					}
 					int point = Graph.Easing(0, value1_, 17, bodyFrame, 0);
-					apdat_.resCom_.DrawSeb(g, 103, cy2, TYPE_TALENT_MENU);
-					apdat_.DrawNumImage(g, TYPE_MACINE_MENU, (long) point, 123, cy2 + 2, 2);
+					apdat_.resCom_.DrawSeb(g, 103, cy2, SEB_POINTS);
+					apdat_.DrawNumImage(g, SEB_NUMBER, point, 123, cy2 + 2, 2);
 				}
 				if (list1_.Length > 0) {
 					int godex = list1_[0];
@@ -448,9 +448,9 @@ namespace form
 							memberY += 4;
 							bodyFrame = 0 + frame_ / 5 % 2;
 						}
-					} else if (frame_ > TYPE_REPORT) {
+					} else if (frame_ > FRAME_CHEER) {
 						anime = 10;
-						bodyFrame = apdat_.GetBodyFrame(10, frame_ - TYPE_REPORT);
+						bodyFrame = apdat_.GetBodyFrame(10, frame_ - FRAME_CHEER);
 						memberX -= 38;
 						memberY += 6;
 					} else {
@@ -464,13 +464,13 @@ namespace form
 				
 				// 文章
 				y = dy + 14;
-				int w2 = AppData.ClampMax((frame_ - TYPE_SPONSOR_INTRODUCTION) * 3, 32);
+				int w2 = AppData.ClampMax((frame_ - FRAME_TEXT) * 3, 32);
 				if (w2 > 0) {
 					g.SetClip(0f, (float) y, 240f, (float) w2);
 					TextLayout.Draw(g, LT("", (long) value1_), (float) (v[WNDRET_BOX_LEFT] + 5), (float) y, (float) (v[WNDRET_BOX_RIGHT] - v[WNDRET_BOX_LEFT] - 10), 28, Graphics.GetColorOfRGB(30, 30, 30), 4, 2);
 					g.ClearClip();
 				}
-				if (frame_ < TYPE_TALENT_MENU) {
+				if (frame_ < FRAME_ANALYSED) {
 					g.SetColor(Graphics.GetColorOfRGB(30, 30, 30));
 					g.DrawString("分析中…", 120, y + 6, 2);
 				}
@@ -488,7 +488,7 @@ namespace form
 				
 				Car car = apdat_.garage_[arg1_];
 				
-				int[] v = DrawWindow(g, 154, 138, "ペイント", 8, 8, 21, TYPE_OFFERLIST, WNDFLAG_BOX, page_, list1_.Length);
+				int[] v = DrawWindow(g, 154, 138, "ペイント", 8, 8, 21, TITLE_WIDTH, WNDFLAG_BOX, page_, list1_.Length);
 				
 				int y = GetBoxHeaderY(v[WNDRET_BOX_TOP]);
 				y = v[WNDRET_BOX_TOP] + 10;

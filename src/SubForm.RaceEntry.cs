@@ -37,7 +37,7 @@ namespace form{
 				if (isGrandPub){
 					title = "ｸﾞﾗﾝﾌﾟﾘ ｴﾝﾄﾘｰ";
 				}
-				int[] rect = DrawWindow(g, 218, height, title, 8, 30, maxStringLineCount, 80, WNDFLAG_BOX, page_, list1_.Length);
+				int[] rect = DrawWindow(g, 218, height, title, 8, 30, maxStringLineCount, TITLE_WIDTH, WNDFLAG_BOX, page_, list1_.Length);
 				int left = rect[WNDRET_BOX_LEFT] + 10;
 				int top = GetBoxHeaderY(rect[WNDRET_BOX_TOP]);
 				top = GetBoxHeaderY(rect[WNDRET_BOX_TOP]);

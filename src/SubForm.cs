@@ -2,7 +2,7 @@ namespace form
 {
 	public partial class SubForm : MyFormBase
 	{
-		// Form types; some are also read as plain numbers (see each group).
+		// Form types.
 		public const int TYPE_DEVELOPED_MACHINE = 1;
 		public const int TYPE_DEVELOPED_PARTS = 2;
 		public const int TYPE_TUNEUPD_PARTS = 3;
@@ -11,20 +11,22 @@ namespace form
 		public const int TYPE_ANALYSIS = 6;
 		public const int TYPE_PAINT = 7;
 		// widths of a window's title tab
-		public const int TYPE_TAKEWINDOW = 130;
-		public const int TYPE_OFFERLIST = 80;
+		public const int TITLE_WIDTH_WIDE = 130;
+		public const int TITLE_WIDTH = 80;
 		// height of the event picture above the strip
-		public const int TYPE_TAKEPARTS = 70;
+		public const int EVENT_PICTURE_HEIGHT = 70;
 		// sprites of resCom_
-		public const int TYPE_SALE_CAR = 41;
-		public const int TYPE_GARAGE = 42;
-		public const int TYPE_MACINE_MENU = 43;
-		// frames of the analysis window, in this order; TYPE_REPORT and TYPE_TALENT_MENU are sprites too
-		public const int TYPE_DEVPARTS_GROUP = 20;
-		public const int TYPE_MEMBER = 30;
-		public const int TYPE_TALENT_MENU = 50;
-		public const int TYPE_SPONSOR_INTRODUCTION = 52;
-		public const int TYPE_REPORT = 60;
+		public const int SEB_LEVELUP = 41;
+		public const int SEB_CAR_BREAKUP = 42;
+		public const int SEB_NUMBER = 43;
+		public const int SEB_POINTS = 50;
+		public const int SEB_RECORD = 60;
+		// frames of the analysis window, in this order; the member cheers from FRAME_CHEER in the tune-up window too
+		public const int FRAME_CAR_BREAKUP = 20;
+		public const int FRAME_POINTS = 30;
+		public const int FRAME_ANALYSED = 50;
+		public const int FRAME_TEXT = 52;
+		public const int FRAME_CHEER = 60;
 
 		public SubForm(main.AppData apdat, int type) : base(apdat)
 		{
