@@ -1,4 +1,3 @@
-using form;
 namespace form{
 	using data;
 	using main;
@@ -10,7 +9,6 @@ namespace form{
 		/// _draw3.
 		/// </summary>
 		private void _draw2(Graphics g){
-			Font cFont = g.GetFont(null);
 			if (type_ == 39 || type_ == 40){
 				data.EntryData entry = null;
 				// When page_ is past the end of list1_, entry stays null and the window shows the
@@ -18,29 +16,27 @@ namespace form{
 				if (page_ < list1_.Length){
 					entry = apdat_.entryData_[list1_[page_]];
 				}
-				bool isGrandPub = false;
+				bool isGrandPrix = false;
 				if (entry != null && entry.type_ == 1){
-					isGrandPub = true;
+					isGrandPrix = true;
 				}
-				int maxStringLineCount = 21;
 				int height = 186;
-				if (isGrandPub){
+				if (isGrandPrix){
 					height += 8;
 					// Grand prix events with six or more rounds get 16 extra pixels of height. The
-					// check at line 101 must use the same threshold, or the table will not fit the
+					// round table's check below must use the same threshold, or the table will not fit the
 					// box.
 					if (entry.circuits_.Length >= 6){
 						height += 16;
 					}
 				}
 				string title = "ﾚｰｽ ｴﾝﾄﾘｰ";
-				if (isGrandPub){
+				if (isGrandPrix){
 					title = "ｸﾞﾗﾝﾌﾟﾘ ｴﾝﾄﾘｰ";
 				}
-				int[] rect = DrawWindow(g, 218, height, title, 8, 30, maxStringLineCount, TITLE_WIDTH, WNDFLAG_BOX, page_, list1_.Length);
+				int[] rect = DrawWindow(g, 218, height, title, 8, 30, 21, TITLE_WIDTH, WNDFLAG_BOX, page_, list1_.Length);
 				int left = rect[WNDRET_BOX_LEFT] + 10;
 				int top = GetBoxHeaderY(rect[WNDRET_BOX_TOP]);
-				top = GetBoxHeaderY(rect[WNDRET_BOX_TOP]);
 				if (entry != null){
 					if (entry.highRank_ != -1 && entry.highRank_ <= 2){
 						// Each trophy has three icons, one for each highRank from 0 to 2. For
@@ -59,13 +55,8 @@ namespace form{
 						}
 						apdat_.resCom_.DrawSeb(g, rect[WNDRET_BOX_LEFT] + 7, posY, 40, iconStatusId);
 					}
-					if (entry.type_ == 0){
-						g.SetColor(Graphics.GetColorOfRGB(30, 30, 30));
-						g.DrawString(entry.name_, 120f, (float)top, 2);
-					}else{
-						g.SetColor(Graphics.GetColorOfRGB(30, 30, 30));
-						g.DrawString(entry.name_, 120f, (float)top, 2);
-					}
+					g.SetColor(Graphics.GetColorOfRGB(30, 30, 30));
+					g.DrawString(entry.name_, 120f, (float)top, 2);
 				}
 				if (entry != null && entry.new_){
 					apdat_.resCom_.DrawSeb(g, rect[WNDRET_BOX_LEFT], rect[WNDRET_BOX_TOP] - 1, 16);
@@ -98,7 +89,7 @@ namespace form{
 						apdat_.resRoom_.DrawSeb(g, (float)px, (float)(top - 1), 22, lv);
 						px += 17;
 					}
-					if (isGrandPub){
+					if (isGrandPrix){
 						g.SetColor(Graphics.GetColorOfRGB(60, 100, 200));
 						g.DrawString("参加", 135f, (float)top);
 						g.SetColor(Graphics.GetColorOfRGB(30, 30, 30));
