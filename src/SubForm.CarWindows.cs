@@ -61,9 +61,9 @@ namespace form
 					resEvents_[eventIndex].DrawSeb(g, 180f, (float)(y - 1), anime, frame_ % resEvents_[eventIndex].seb[anime].GetMaxFrame());
 				} else {
 					int memberNum = group.GetMemberNum();
-					int mbonus = 0;
+					int firstSlot = 0;
 					if (group.driver_ == -1)
-						mbonus = 1;
+						firstSlot = 1;
 					int[] mxs = new int[]{ 23, -47, 47, -62, 62, -77, 77 };
 					for (int i = 0; i < memberNum; i++) {
 						int index = -1;
@@ -78,13 +78,13 @@ namespace form
 								index = (group.mechanic_.ElementAt(i - 1) as JInteger).IntValue();
 							}
 						}
-						int bonus = mbonus + i;
+						int slot = firstSlot + i;
 						int anime = 3;
 						if (select_ >= list1_.Length && list3_[0] < list3_[1]) {
 							anime = 4;
 						}
 						bodyFrame = frame_ + AppData.BODY_PARAMS[anime][1] - 4;
-						apdat_.DrawHuman(g, 120 + mxs[bonus], memberY, anime, apdat_.GetBodyFrame(anime, bodyFrame), index, 0, -1, apdat_.teamData_[0].color_);
+						apdat_.DrawHuman(g, 120 + mxs[slot], memberY, anime, apdat_.GetBodyFrame(anime, bodyFrame), index, 0, -1, apdat_.teamData_[0].color_);
 					}
 				}
 				y += 6;
@@ -143,7 +143,7 @@ namespace form
 					}
 				} else {
 					// パーツ
-					for (int i2 = -1; i2 < main.AppData.ClampMin(3, list4_.Length); i2++, y += 13) {
+					for (int i2 = -1; i2 < AppData.ClampMin(3, list4_.Length); i2++, y += 13) {
 						g.SetColor(Graphics.GetColorOfRGB(153, 153, 153));
 						if (i2 != -1) {
 							g.DrawRect(32, y, 79, 16);
@@ -189,7 +189,7 @@ namespace form
 				}
 				// ok
 				if (select_ >= list1_.Length) {
-					apdat_.resCom_.seb[4].Draw(g, (float) (203), (float) (v[WNDRET_BOX_BOTTOM] + 3), apdat_.resCom_.img, -1);
+					apdat_.resCom_.seb[4].Draw(g, 203, v[WNDRET_BOX_BOTTOM] + 3, apdat_.resCom_.img, -1);
 				}
 				
 				surface.GameView.AddTouch(4);
@@ -203,10 +203,10 @@ namespace form
 				string title = "";
 				int[][] q = null;
 				int color = apdat_.teamData_[0].color_;
-				int godex;
+				int chara;
 				if (type_ == TYPE_LEVELUP_MACHINE_PARTS) {
 					int[] vs = ary1_.FirstElement() as int[];
-					godex = arg1_;
+					chara = arg1_;
 					if (vs[0] == 0) {
 						carData = apdat_.carData_[vs[1]];
 						color = vs[2];
@@ -216,7 +216,7 @@ namespace form
 					title = "レベルアップ";
 					q = ary2_.FirstElement() as int[][];
 				} else {
-					godex = apdat_.groups_[arg1_].GetMainTalkChara();
+					chara = apdat_.groups_[arg1_].GetMainTalkChara();
 					if (type_ == TYPE_TUNEUPD_PARTS) {
 						partsData = apdat_.partsData_[arg2_];
 					} else {
@@ -267,7 +267,7 @@ namespace form
 					anime = 10;
 					bodyFrame = 0;
 				}
-				apdat_.DrawHuman(g, memberX, memberY, anime, bodyFrame, godex, 0, -1, apdat_.teamData_[0].color_);
+				apdat_.DrawHuman(g, memberX, memberY, anime, bodyFrame, chara, 0, -1, apdat_.teamData_[0].color_);
 				if (type_ == TYPE_LEVELUP_MACHINE_PARTS) {
 					if (frame_ >= 40) {
 						bodyFrame = frame_ - 40;
@@ -371,17 +371,17 @@ namespace form
 							}
 						} else if (type_ == TYPE_LEVELUP_MACHINE_PARTS) {
 							string s = "";
-							bool len = false;
+							bool maxLevel = false;
 							if (partsData != null) {
 								s = partsData.name_;
 								if (partsData.level_ >= partsData.levelMax_)
-									len = true;
+									maxLevel = true;
 							} else {
 								s = carData.name_;
 								if (carData.level_ >= carData.levelMax_)
-									len = true;
+									maxLevel = true;
 							}
-							if (len) {
+							if (maxLevel) {
 								g.DrawString("最大レベルに達しました!!", 120, y, 2);
 							} else {
 								g.DrawString(LT("<0> がﾚﾍﾞﾙｱｯﾌﾟ!!", LT(s)), 120, y, 2);
@@ -435,7 +435,7 @@ namespace form
 					apdat_.DrawNumImage(g, SEB_NUMBER, point, 123, cy2 + 2, 2);
 				}
 				if (list1_.Length > 0) {
-					int godex = list1_[0];
+					int chara = list1_[0];
 					int memberX = 133;
 					int memberY = dy - 10;
 					int bodyMax = 40;
@@ -459,14 +459,14 @@ namespace form
 						memberX -= 38;
 						memberY += 6;
 					}
-					apdat_.DrawHuman(g, memberX, memberY, anime, bodyFrame, godex, 8, -1, apdat_.teamData_[0].color_);
+					apdat_.DrawHuman(g, memberX, memberY, anime, bodyFrame, chara, 8, -1, apdat_.teamData_[0].color_);
 				}
 				
 				// 文章
 				y = dy + 14;
-				int w2 = AppData.ClampMax((frame_ - FRAME_TEXT) * 3, 32);
-				if (w2 > 0) {
-					g.SetClip(0f, (float) y, 240f, (float) w2);
+				int textHeight = AppData.ClampMax((frame_ - FRAME_TEXT) * 3, 32);
+				if (textHeight > 0) {
+					g.SetClip(0f, y, 240f, textHeight);
 					TextLayout.Draw(g, LT("", (long) value1_), (float) (v[WNDRET_BOX_LEFT] + 5), (float) y, (float) (v[WNDRET_BOX_RIGHT] - v[WNDRET_BOX_LEFT] - 10), 28, Graphics.GetColorOfRGB(30, 30, 30), 4, 2);
 					g.ClearClip();
 				}
@@ -490,8 +490,7 @@ namespace form
 				
 				int[] v = DrawWindow(g, 154, 138, "ペイント", 8, 8, 21, TITLE_WIDTH, WNDFLAG_BOX, page_, list1_.Length);
 				
-				int y = GetBoxHeaderY(v[WNDRET_BOX_TOP]);
-				y = v[WNDRET_BOX_TOP] + 10;
+				int y = v[WNDRET_BOX_TOP] + 10;
 				apdat_.DrawCar(g, 120, y + 35, car.GetData(), 2, list1_[page_], -1, loopCounter_, car.GetTire());
 				
 				// 名前
@@ -511,7 +510,7 @@ namespace form
 					if (cost > apdat_.save_.lngs[0]) {
 						g.SetColor(Graphics.GetColorOfRGB(255, 0, 0));
 					}
-					g.DrawString(YEN("万", cost), (float) 125, (float) y);
+					g.DrawString(YEN("万", cost), 125f, y);
 				}
 
 				// ok
