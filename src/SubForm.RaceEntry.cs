@@ -24,8 +24,8 @@ namespace form{
 				if (isGrandPrix){
 					height += 8;
 					// Grand prix events with six or more rounds get 16 extra pixels of height. The
-					// round table's check below must use the same threshold, or the table will not fit the
-					// box.
+					// round table's check below must use the same threshold, or the table will not
+					// fit the box.
 					if (entry.circuits_.Length >= 6){
 						height += 16;
 					}
